@@ -30,6 +30,7 @@ namespace DT_171H
             // 双击 .IMTR 文件打开
             if (args.Length > 0)
             {
+                realTimeForm.isfirstOpen = true;
                 realTimeForm.StartRunOpenFile(args[0]);
             }
         }
