@@ -45,5 +45,17 @@ namespace DT_171H.Properties {
                 this["temp_sort"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string portName {
+            get {
+                return ((string)(this["portName"]));
+            }
+            set {
+                this["portName"] = value;
+            }
+        }
     }
 }

@@ -14,12 +14,12 @@ using Xunit;
 
 namespace DataLoggerCent.Tests
 {
-    public class RealTimeFormTests : IDisposable
+    public class MainFormTests : IDisposable
     {
         private MainForm mainForm;
         private RealTimeForm realTime;
 
-        public RealTimeFormTests()
+        public MainFormTests()
         {
             Settings.Default.temp_sort = 1;
             Settings.Default.realtime_Max = 10000;
@@ -133,6 +133,44 @@ namespace DataLoggerCent.Tests
             var curves = realTime.userControl_Chart2.zedGraphControl_chart.GraphPane.CurveList;
             Assert.Equal(2, curves.Count);
             Assert.Equal(2, curves[0].Points.Count);
+        }
+
+        private static byte[] DownloadAnswer(params short[] figures)
+        {
+            List<byte> answer = new List<byte> { 0xAA, 0x55, 0x02, 0, (byte)(figures.Length / 2), 26, 12, 1, 10, 0, 0, 0, 60 };
+            foreach (short figure in figures)
+            {
+                answer.Add((byte)(figure >> 8));
+                answer.Add((byte)figure);
+            }
+            answer.Add((byte)answer.Sum(b => b));
+            return answer.ToArray();
+        }
+
+        [Fact]
+        public void DownloadAnswerBecomesNumberedRowsInFahrenheit()
+        {
+            Settings.Default.temp_sort = 0;
+            Start();
+            Assert.True(mainForm.downloadAnswer(DownloadAnswer(234, 567, -53, 456)));
+
+            Assert.Equal(1, realTime.ItemSortIndex);
+            Assert.Equal(2, realTime.dataGridView2.Rows.Count);
+            Assert.Equal(new[] { "1", "74.1", "56.7", "12/01/2026 10:00:00" }, Row(realTime.dataGridView2, 0));
+            Assert.Equal(new[] { "2", "22.5", "45.6", "12/01/2026 10:01:00" }, Row(realTime.dataGridView2, 1));
+            Assert.Equal("Temp(°F)", realTime.dataGridView2.Columns[1].HeaderText);
+            Assert.Equal(2, realTime.userControl_Chart2.zedGraphControl_chart.GraphPane.CurveList[0].Points.Count);
+        }
+
+        [Fact]
+        public void DownloadAnswerWithBadChecksumHandsNothingOn()
+        {
+            Start();
+            byte[] answer = DownloadAnswer(234, 567);
+            answer[answer.Length - 1]++;
+            Assert.False(mainForm.downloadAnswer(answer));
+            Assert.Equal(0, realTime.dataGridView2.Rows.Count);
+            Assert.Empty(realTime.dataList_download);
         }
     }
 }
