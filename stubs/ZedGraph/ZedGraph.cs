@@ -99,15 +99,13 @@ namespace ZedGraph
 
     public class LineItem
     {
-        public LineItem(string label, PointPairList points, Color color, SymbolType type)
+        public LineItem(PointPairList points, Color color, SymbolType type)
         {
-            Label = label;
             Points = points;
             Color = color;
             Symbol.Type = type;
         }
 
-        public string Label { get; private set; }
         public PointPairList Points { get; private set; }
         public Color Color { get; set; }
         public bool IsY2Axis { get; set; }
@@ -142,7 +140,7 @@ namespace ZedGraph
 
         public LineItem AddCurve(string label, PointPairList points, Color color, SymbolType type)
         {
-            LineItem curve = new LineItem(label, points, color, type);
+            LineItem curve = new LineItem(points, color, type);
             CurveList.Add(curve);
             return curve;
         }
