@@ -723,6 +723,9 @@ namespace DT_171H
                     humList1.Clear();
                     tempList1.Clear();
 
+                    this.isfirstRecode = true;
+                    this.dataList_realtime.Clear();
+
                     this.recordNum = 0;
                 }
                 catch

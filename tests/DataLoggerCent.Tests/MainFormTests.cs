@@ -83,6 +83,37 @@ namespace DataLoggerCent.Tests
         }
 
         [Fact]
+        public void ClearedRealTimeRecordsStartChartAndSavedDataAgain()
+        {
+            Start();
+            Receive(Frame(234, 567));
+            Receive(Frame(235, 568));
+
+            // answer Yes to "Do you deleted the recode data?"
+            Timer answer = new Timer { Interval = 100 };
+            answer.Tick += (sender, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Modal);
+                if (box != null)
+                {
+                    answer.Stop();
+                    box.DialogResult = DialogResult.Yes;
+                }
+            };
+            answer.Start();
+            realTime.dataGridView1.ContextMenuStrip.Items[0].PerformClick();
+            Assert.Equal(0, realTime.dataGridView1.Rows.Count);
+
+            Receive(Frame(200, 500));
+            var chart = (DT_171H.Chart.UserControl_Chart)realTime.Controls.Find("userControl_Chart1", true).Single();
+            var curves = chart.zedGraphControl_chart.GraphPane.CurveList;
+            Assert.Equal(2, curves.Count);
+            Assert.Equal(1, curves[0].Points.Count);
+            Assert.Equal(new[] { "ssd" }, realTime.dataList_realtime[0]);
+            Assert.Equal(new[] { "1", "20.0", "50.0" }, realTime.dataList_realtime.Skip(1).Single().Take(3));
+        }
+
+        [Fact]
         public void RealTimeTableStopsAtRealtimeMax()
         {
             Settings.Default.realtime_Max = 2;
