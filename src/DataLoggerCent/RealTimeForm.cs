@@ -223,7 +223,7 @@ namespace DT_171H
             }
             else if (msvalue[0] == "1")
             {
-                graph2(userControl_Chart2,System.Convert.ToDouble(msvalue[1]), System.Convert.ToDouble(msvalue[2]), (string)msvalue[3]);
+                graph2(userControl_Chart2,System.Convert.ToDouble(msvalue[1]), System.Convert.ToDouble(msvalue[2]), msvalue[3]);
             }
             else 
             {
@@ -391,7 +391,7 @@ namespace DT_171H
             double x;
             try
             {
-                DateTime parsedate = DateTime.ParseExact(datetime, "MM/dd/yyyy HH:mm:ss", CultureInfo.CurrentCulture); ;
+                DateTime parsedate = DateTime.ParseExact(datetime, "MM/dd/yyyy HH:mm:ss", CultureInfo.CurrentCulture);
                 x = (double)new ZedGraph.XDate(parsedate);
             }
             catch
@@ -556,7 +556,7 @@ namespace DT_171H
             double x;
             try
             {
-                DateTime parsedate = DateTime.ParseExact(time, "MM/dd/yyyy HH:mm:ss", CultureInfo.CurrentCulture); ;
+                DateTime parsedate = DateTime.ParseExact(time, "MM/dd/yyyy HH:mm:ss", CultureInfo.CurrentCulture);
                 x = (double)new ZedGraph.XDate(parsedate);
             }
             catch
@@ -1042,7 +1042,7 @@ namespace DT_171H
                             }
                             if (dataGridView.Rows[j].Cells[k].Value == null)
                             {
-                                columnTitle += "" ?? "";
+                                columnTitle += "";
                             }
                             else
                             {
