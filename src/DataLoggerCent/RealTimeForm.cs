@@ -518,9 +518,9 @@ namespace DT_171H
             userChart.zedGraphControl_chart.GraphPane.Title.Text = "Datalogger Graph";
             // Set axis titles
             userChart.zedGraphControl_chart.GraphPane.XAxis.Title.Text = "Time";
-            int tempStr = Properties.Settings.Default.temp_sort;
+            int tempSort = Properties.Settings.Default.temp_sort;
 
-            if (tempStr == 0)
+            if (tempSort == 0)
             {
                 userChart.zedGraphControl_chart.GraphPane.YAxis.Title.Text = "Temperature (°F)";
             }
@@ -640,8 +640,8 @@ namespace DT_171H
             }
             if (this.isfirstDownload)
             {
-                int tempStr = Properties.Settings.Default.temp_sort;
-                switch (tempStr)
+                int tempSort = Properties.Settings.Default.temp_sort;
+                switch (tempSort)
                 {
                     case 0:
                         userChart.zedGraphControl_chart.GraphPane.YAxis.Title.Text = "Temperature (°F)";
@@ -748,7 +748,7 @@ namespace DT_171H
                     case 0://打开文件  
                         try
                         {
-                            OpenExcelData();
+                            OpenMeterFile();
                         }
                         catch (Exception )
                         {
@@ -787,7 +787,7 @@ namespace DT_171H
         /// <summary>
         /// open file from local path
         /// </summary>
-        private void OpenExcelData()
+        private void OpenMeterFile()
         {
             OpenFileDialog op = new OpenFileDialog();
             op.Title = "Open Meter Files";
@@ -805,13 +805,13 @@ namespace DT_171H
                     MessageBox.Show(string.Format("File {0} does not Exist", path));
                     return;
                 }
-                using (FileStream fsWrite = new FileStream(path, FileMode.Open))
+                using (FileStream fsRead = new FileStream(path, FileMode.Open))
                 {
                     BinaryFormatter bf = new BinaryFormatter();
                     bf.Binder = new MeterFileBinder();
-                    ClassSerialize mydata = bf.Deserialize(fsWrite) as ClassSerialize;
+                    ClassSerialize mydata = bf.Deserialize(fsRead) as ClassSerialize;
 
-                    fsWrite.Close();
+                    fsRead.Close();
                     List<string[]> backList = mydata.DataContent;
 
                     this.ItemSortIndex = 1;  // change to download data page
@@ -841,13 +841,13 @@ namespace DT_171H
             try
             {
                 // 直接打开文件
-                using (FileStream fsWrite = new FileStream(meterFile, FileMode.Open))
+                using (FileStream fsRead = new FileStream(meterFile, FileMode.Open))
                 {
                     BinaryFormatter bf = new BinaryFormatter();
                     bf.Binder = new MeterFileBinder();
-                    ClassSerialize mydata = bf.Deserialize(fsWrite) as ClassSerialize;
+                    ClassSerialize mydata = bf.Deserialize(fsRead) as ClassSerialize;
 
-                    fsWrite.Close();
+                    fsRead.Close();
 
                     List<string[]> backList = mydata.DataContent;
 
