@@ -713,20 +713,7 @@ namespace DT_171H
             {
                 try
                 {
-                    dataGridView1.Rows.Clear();
-                    userControl_Chart1.zedGraphControl_chart.GraphPane.CurveList.Clear();
-                    userControl_Chart1.zedGraphControl_chart.GraphPane.GraphObjList.Clear();
-                    userControl_Chart1.zedGraphControl_chart.AxisChange();
-                    userControl_Chart1.zedGraphControl_chart.Refresh();
-
-                    // 原最好加锁 
-                    humList1.Clear();
-                    tempList1.Clear();
-
-                    this.isfirstRecode = true;
-                    this.dataList_realtime.Clear();
-
-                    this.recordNum = 0;
+                    clearChartAndList();
                 }
                 catch
                 {
